@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Xamarin.Forms;
 
 namespace Solmedex.Model.Views
 {

@@ -1,0 +1,7 @@
+namespace Solmedex.Model
+{
+	public class RegisterModel
+    {
+		public long ClassId { get; set; }
+	}
+}

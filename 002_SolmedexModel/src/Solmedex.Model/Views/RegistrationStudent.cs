@@ -1,0 +1,10 @@
+namespace Solmedex.Model.Views
+{
+	public class RegistrationStudent
+    {
+		public long Registration_ID { get; set; }
+		public long Registration_Customer_Ref { get; set; }
+		public long Registration_Branch_Ref { get; set; }
+		public long Registration_Class_Ref { get; set; }
+	}
+}
