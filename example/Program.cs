@@ -1,0 +1,12 @@
+// The README's example: a few service calls against the API stand-in at Settings.API_URL.
+using System;
+using Solmedex.Helpers;
+using Solmedex.Services;
+
+var token = "demo-token";
+Console.WriteLine("API: " + Settings.API_URL);
+
+var customer = await new ApiCustomer().SelectCustomerAsync(10, token);
+Console.WriteLine($"Customer {customer.Customer_ID}: {customer.Customer_FName} {customer.Customer_LName}, national code {customer.Customer_NCode}");
+foreach (var phone in await new ApiCustomer().SelectAllCustomerPhoneAsync("10", token))
+    Console.WriteLine($"  phone {phone.CustomerPhoneRel_Number}");
