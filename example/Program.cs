@@ -10,3 +10,5 @@ var customer = await new ApiCustomer().SelectCustomerAsync(10, token);
 Console.WriteLine($"Customer {customer.Customer_ID}: {customer.Customer_FName} {customer.Customer_LName}, national code {customer.Customer_NCode}");
 foreach (var phone in await new ApiCustomer().SelectAllCustomerPhoneAsync("10", token))
     Console.WriteLine($"  phone {phone.CustomerPhoneRel_Number}");
+foreach (var reg in await new ApiStudent().SelectAllRegistrationAsync("10", "1", token))
+    Console.WriteLine($"  registration {reg.Registration_ID} in class {reg.Registration_Class_Ref}");
