@@ -12,3 +12,5 @@ foreach (var phone in await new ApiCustomer().SelectAllCustomerPhoneAsync("10", 
     Console.WriteLine($"  phone {phone.CustomerPhoneRel_Number}");
 foreach (var reg in await new ApiStudent().SelectAllRegistrationAsync("10", "1", token))
     Console.WriteLine($"  registration {reg.Registration_ID} in class {reg.Registration_Class_Ref}");
+foreach (var c in await new ApiTeacher().SelectAllClassesAsync("1", "20", "3", "4", "1", "false", token))
+    Console.WriteLine($"Teacher {c.TeacherFullName}: class {c.Class_ID} {c.Course_Name}, final salary {c.Class_FinalSalary}, open {c.IsOpen}");
