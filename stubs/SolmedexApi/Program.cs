@@ -155,6 +155,7 @@ var app = WebApplication.Create(args[..(args.Length & ~1)]);
 JsonArray Table(string name) => (db[name] ??= new JsonArray()).AsArray();
 string Key(string table) => table[(table.IndexOf('_') + 1)..] + "_ID";
 string Text(JsonNode? n) => n is JsonValue v && v.TryGetValue(out string? s) ? s : n?.ToJsonString() ?? "";
+// A value matches a column of the same text (any case); a date matches the date-times of that day.
 bool Same(JsonNode? n, string v) => n != null && (Text(n).Equals(v, StringComparison.OrdinalIgnoreCase) || Text(n).StartsWith(v + "T"));
 long Id(JsonNode? n) => long.TryParse(Text(n), out var i) ? i : 0;
 JsonNode? Value(string s)
@@ -201,7 +202,7 @@ string Save((string, string, string, string Table, string Map) r, JsonNode? body
 app.Map("/api/{area}/{name}", async (HttpContext ctx, string area, string name) =>
 {
     var auth = ctx.Request.Headers.Authorization.ToString();
-    if (!auth.StartsWith("Bearer ") || auth.Trim().Length == "Bearer".Length) return Results.Unauthorized();
+    if (!auth.StartsWith("Bearer ") || string.IsNullOrWhiteSpace(auth[7..])) return Results.Unauthorized();
     var hits = routes.Where(r => r.Verb == ctx.Request.Method && r.Path.Equals(area + "/" + name, StringComparison.OrdinalIgnoreCase)).ToList();
     if (hits.Count == 0) return Results.NotFound();
     var body = ctx.Request.HasJsonContentType() ? await JsonNode.ParseAsync(ctx.Request.Body) : null;
@@ -218,12 +219,12 @@ app.Map("/api/{area}/{name}", async (HttpContext ctx, string area, string name) 
             case "stat": return Results.Json(hits.ToDictionary(h => h.Table, h => Rows(h, q).Count));
         }
         var rows = Rows(r, q);
-        var size = int.TryParse(q["rowCount"], out var n) ? n : 0;
+        int Number(string param) => int.Parse(q[param].ToString());
         return kind[0] switch
         {
             "list" => Results.Json(rows),
             "one" => Results.Text(rows.FirstOrDefault()?.ToJsonString() ?? "null", "application/json"),
-            "page" => Results.Json(rows.Skip((int.Parse(q["pageNo"]!) - 1) * size).Take(size)),
+            "page" => Results.Json(rows.Skip((Number("pageNo") - 1) * Number("rowCount")).Take(Number("rowCount"))),
             "count" => Results.Text(rows.Count.ToString()),
             "flag" => Results.Text(rows.FirstOrDefault()?[kind[1]]?.GetValue<bool>() == true ? "1" : "0"),
             "sum" => Results.Text(rows.Sum(x => x[kind[1]]?.GetValue<decimal>() ?? 0).ToString(CultureInfo.InvariantCulture)),
