@@ -6,6 +6,7 @@
 using System.Globalization;
 using System.Text.Json;
 using System.Text.Json.Nodes;
+using Route = (string Verb, string Path, string Kind, string Table, string Map);
 
 var file = args.Length % 2 == 1 ? args[^1] : Path.Combine(AppContext.BaseDirectory, "data.json");
 var db = JsonNode.Parse(File.ReadAllText(file))!.AsObject();
@@ -16,7 +17,7 @@ var app = WebApplication.Create(args[..(args.Length & ~1)]);
 // _ID column and that row's Column is compared. Writes take a mapped parameter from the JSON body
 // when the query lacks it. The kinds: list, one, page, count, save, delete, stat (a count a table),
 // and flag:, sum:, col: over a column of the matching rows.
-(string Verb, string Path, string Kind, string Table, string Map)[] routes =
+Route[] routes =
 [
     ("GET", "customer/isCustomerTeacher", "flag:Customer_IsTeacher", "Pub_Customer", "customerId=Customer_ID"),
     ("GET", "customer/SelectCustomer", "one", "Pub_Customer", "customerId=Customer_ID"),
@@ -171,12 +172,12 @@ string Resolve(string? via, string v)
     var table = via[..via.IndexOf('.')];
     return Text(Table(table).FirstOrDefault(r => Same(r![Key(table)], v))?[via[(via.IndexOf('.') + 1)..]]);
 }
-List<JsonObject> Rows((string, string, string, string Table, string Map) r, IQueryCollection q) =>
+List<JsonObject> Rows(Route r, IQueryCollection q) =>
     Table(r.Table).Select(n => n!.AsObject()).Where(row => Pairs(r.Map).All(p =>
         !q.TryGetValue(p.Param, out var v) || v == "no" || Same(row[p.Col], Resolve(p.Via, v.ToString())))).ToList();
 
 // Insert or update each object by the table's _ID column (a new id where it is 0), with the mapped values in their columns.
-string Save((string, string, string, string Table, string Map) r, JsonNode? body, IQueryCollection q)
+string Save(Route r, JsonNode? body, IQueryCollection q)
 {
     var rows = Table(r.Table);
     var key = Key(r.Table);
