@@ -23,9 +23,9 @@ namespace Solmedex.Tests
             Assert.Equal("Sara", customer.Customer_FName);
             customer.Customer_Mobile = "09120000000";
             Assert.Equal("20", await api.UpdateCustomerAsync("20", "1", customer, T));
-            await api.UpdateCustomerPicAsync("20", "sara.jpg", T);
+            await api.UpdateCustomerPicAsync("20", "sara & ali.jpg", T);
             customer = await api.SelectCustomerAsync(20, T);
-            Assert.Equal(("09120000000", "sara.jpg"), (customer.Customer_Mobile, customer.Customer_Picture));
+            Assert.Equal(("09120000000", "sara & ali.jpg"), (customer.Customer_Mobile, customer.Customer_Picture));
             Assert.Null(await api.SelectCustomerAsync(99, T));
             Assert.True(await api.isCustomerTeacherAsync("1", "20", T));
             Assert.False(await api.isCustomerTeacherAsync("1", "10", T));
@@ -102,6 +102,8 @@ namespace Solmedex.Tests
             var payment = Assert.Single(await new ApiStudent().SelectWaitPaymentsAsync("600", T));
             Assert.True(payment.Cash_Confirmed);
             Assert.Null(payment.Cash_Description);
+            await api.ConfirmPaymentAsync("61", "true", T, "Receipt #12 & card");
+            Assert.Equal("Receipt #12 & card", Assert.Single(await new ApiStudent().SelectWaitPaymentsAsync("600", T)).Cash_Description);
         }
 
         [Fact]

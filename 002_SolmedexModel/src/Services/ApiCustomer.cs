@@ -318,7 +318,7 @@ namespace Solmedex.Services
             var param = new StringContent("pic");
             httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", accessToken);
             HttpResponseMessage response = await httpClient.PutAsync(
-                Settings.API_URL + "/api/customer/UpdateCustomerPic?customerId=" + customerId + "&filename=" + filename,
+                Settings.API_URL + "/api/customer/UpdateCustomerPic?customerId=" + customerId + "&filename=" + Uri.EscapeDataString(filename),
                 param);
            
            return response.Content.ReadAsStringAsync().Result.Replace("\\", "").Trim('\"');
@@ -352,7 +352,7 @@ namespace Solmedex.Services
             var httpClient = new HttpClient(new NativeMessageHandler());
             var param = new StringContent("true");
             httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", accessToken);
-            var response = await httpClient.PutAsync(Settings.API_URL + "/api/customer/ConfirmPayment?paymentId="+paymentId+"&confirm="+confirm+"&description="+description, param);
+            var response = await httpClient.PutAsync(Settings.API_URL + "/api/customer/ConfirmPayment?paymentId="+paymentId+"&confirm="+confirm+"&description="+Uri.EscapeDataString(description), param);
             return response;
         }
     }
