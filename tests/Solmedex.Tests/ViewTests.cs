@@ -15,7 +15,7 @@ namespace Solmedex.Tests
             c.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
             c.Stuffs_Price = 200;
             c.Stuffs_Price = 200;
-            Assert.Equal(new[] { "Stuffs_Price" }, changed);
+            Assert.Equal(new[] { "Stuffs_Price", "Class_FinalSalary" }, changed);
             Assert.Equal(1050, c.Class_FinalSalary);
             Assert.Equal("Sara Ahmadi", c.TeacherFullName);
             Assert.True(c.IsOpen);

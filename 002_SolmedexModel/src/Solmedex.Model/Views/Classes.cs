@@ -88,6 +88,7 @@ namespace Solmedex.Model.Views
 				{
 					this._stuffs_price = value;
 					this.OnPropertyChanged("Stuffs_Price");
+					this.OnPropertyChanged("Class_FinalSalary");
 				}
 			}
 		}
