@@ -23,8 +23,8 @@ namespace Solmedex.Services
             {
                DefaultRequestHeaders= { Authorization=new AuthenticationHeaderValue("Bearer", accessToken)}
             };
-            string tecahrStatus = await httpClient.GetStringAsync(Settings.API_URL + "/api/customer/isCustomerTeacher?branchId=" + branchId + "&customerId="+customerId);
-            return tecahrStatus == "1";
+            string teacherStatus = await httpClient.GetStringAsync(Settings.API_URL + "/api/customer/isCustomerTeacher?branchId=" + branchId + "&customerId="+customerId);
+            return teacherStatus == "1";
         }
         public async Task<Pub_Customer> SelectCustomerAsync(long customerId,string accessToken)
         {
@@ -218,12 +218,12 @@ namespace Solmedex.Services
             return JsonConvert.DeserializeObject<List<CourseStudent>>(data);
         }
 
-        public async Task<string> UpdateCustomerAsync(string customerId, string branchId, Pub_Customer cutomer,string accessToken)
+        public async Task<string> UpdateCustomerAsync(string customerId, string branchId, Pub_Customer customer,string accessToken)
         {
           
 
             var httpClient = new HttpClient(new NativeMessageHandler());
-            var param = new StringContent(JsonConvert.SerializeObject(cutomer));
+            var param = new StringContent(JsonConvert.SerializeObject(customer));
             param.Headers.ContentType = new MediaTypeHeaderValue("application/json");
             httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", accessToken);
             HttpResponseMessage response = await httpClient.PutAsync(

@@ -12,7 +12,6 @@ namespace Solmedex.Services
 {
     public class ApiTeacher
     {
-        #region Settings
         public async Task<List<Pub_Department>> SelectAllDepartmentAsync(string companyId, string branchId, string accessToken)
         {
             var client = new HttpClient(new NativeMessageHandler());
@@ -378,6 +377,5 @@ namespace Solmedex.Services
             string content = await client.GetStringAsync(Settings.API_URL + "/api/teacher/SelectAllHomeworkStudent?Id=" + Id);
             return JsonConvert.DeserializeObject<List<Edu_HomeWorkStudent>>(content);
         }
-        #endregion
     }
 }
