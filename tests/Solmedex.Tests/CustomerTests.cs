@@ -17,7 +17,7 @@ namespace Solmedex.Tests
         readonly ApiCustomer api = new ApiCustomer();
 
         [Fact]
-        public async Task C1_Profile()
+        public async Task Profile()
         {
             var customer = await api.SelectCustomerAsync(20, T);
             Assert.Equal("Sara", customer.Customer_FName);
@@ -33,7 +33,7 @@ namespace Solmedex.Tests
         }
 
         [Fact]
-        public async Task C2_CompaniesAndBranches()
+        public async Task CompaniesAndBranches()
         {
             var companies = await api.SelectCustomerCompanyAsync("6f1c2a9e-3b4d-4e5f-8a7b-1c2d3e4f5a6b", T);
             Assert.Equal("Solmedex Academy", Assert.Single(companies).Company_Name);
@@ -44,7 +44,7 @@ namespace Solmedex.Tests
         }
 
         [Fact]
-        public async Task C3_Phones()
+        public async Task Phones()
         {
             Assert.Equal(30, Assert.Single(await api.SelectAllCustomerPhoneAsync("10", T)).CustomerPhoneRel_ID);
             var id = await api.SaveCustomerPhoneAsync("10", new CustomerPhone { CustomerPhoneRel_Number = "09131112222" }, T);
@@ -56,7 +56,7 @@ namespace Solmedex.Tests
         }
 
         [Fact]
-        public async Task C4_EducationHistory()
+        public async Task EducationHistory()
         {
             var history = new Pub_EducationHistory { EducationHistory_Customer_Ref = 20, EducationHistory_University = "Shiraz University" };
             history.EducationHistory_ID = long.Parse(await api.SaveEducationHistoryAsync(history, T));
@@ -69,14 +69,14 @@ namespace Solmedex.Tests
         }
 
         [Fact]
-        public async Task C5_Attachments()
+        public async Task Attachments()
         {
             await api.SaveCustomerAttachmentAsync(new CustomerAttachment { CustomerAttachment_Customer_Ref = 20, CustomerAttachment_FileName = "degree.pdf" }, T);
             Assert.Equal("degree.pdf", Assert.Single(await api.SelectAllCustomerAttachmentAsync("20", T)).CustomerAttachment_FileName);
         }
 
         [Fact]
-        public async Task C6_TagsDiscountsGradesAssessments()
+        public async Task TagsDiscountsGradesAssessments()
         {
             Assert.Equal(42, Assert.Single(await api.SelectAllCustomerTagAsync("10", "1", T)).CustomerTagRel_ID);
             Assert.Equal("Sibling", Assert.Single(await api.SelectAllCustomerDiscountAsync("10", "1", T)).DiscountType_Name);
@@ -86,7 +86,7 @@ namespace Solmedex.Tests
         }
 
         [Fact]
-        public async Task C7_AppAttendance()
+        public async Task AppAttendance()
         {
             var attendance = new App_Attendance { Attendance_Branch_Ref = 1, Attendance_Customer_Ref = 20, Attendance_Date = new DateTime(2026, 12, 10, 9, 30, 0), Attendance_Kind = 2 };
             Assert.True((await api.InsertAttendanceAsync(attendance, T)).IsSuccessStatusCode);
@@ -96,7 +96,7 @@ namespace Solmedex.Tests
         }
 
         [Fact]
-        public async Task C8_ConfirmPayment()
+        public async Task ConfirmPayment()
         {
             Assert.True((await api.ConfirmPaymentAsync("61", "true", T)).IsSuccessStatusCode);
             var payment = Assert.Single(await new ApiStudent().SelectWaitPaymentsAsync("600", T));

@@ -14,7 +14,7 @@ namespace Solmedex.Tests
         readonly ApiStudent api = new ApiStudent();
 
         [Fact]
-        public async Task S1_Registrations()
+        public async Task Registrations()
         {
             Assert.Equal(500, Assert.Single(await api.SelectAllRegistrationAsync("10", "1", T)).Registration_ID);
             Assert.Equal(100, (await api.GetRegistrationAsync("500", T)).Registration_Class_Ref);
@@ -30,7 +30,7 @@ namespace Solmedex.Tests
         }
 
         [Fact]
-        public async Task S2_WaitingList()
+        public async Task WaitingList()
         {
             Assert.Equal(7, (await api.SelectWaitingListAsync("600", T)).WaitingList_Course_Ref);
             var res = await api.InsertWaitingAsync("11", new Edu_WaitingList { WaitingList_Branch_Ref = 1, WaitingList_Course_Ref = 8 }, T);
@@ -41,7 +41,7 @@ namespace Solmedex.Tests
         }
 
         [Fact]
-        public async Task S3_Payments()
+        public async Task Payments()
         {
             Assert.Equal(60, Assert.Single(await api.SelectRegPaymentsAsync("500", T)).Payment_ID);
             Assert.Equal(61, Assert.Single(await api.SelectWaitPaymentsAsync("600", T)).Payment_ID);
@@ -56,7 +56,7 @@ namespace Solmedex.Tests
         }
 
         [Fact]
-        public async Task S4_AttendanceAndTodaySessions()
+        public async Task AttendanceAndTodaySessions()
         {
             Assert.Equal(73, Assert.Single(await api.SelectRegAttendanceAsync("500", T)).Attendance_ID);
             Assert.False(Assert.Single(await api.SelectTodaySessionsAsync("10", "1", T)).ClassSessionStudent_Confirmed);
@@ -65,7 +65,7 @@ namespace Solmedex.Tests
         }
 
         [Fact]
-        public async Task S5_ExamsAndScores()
+        public async Task ExamsAndScores()
         {
             Assert.Equal(74, Assert.Single(await api.SelectRegOtherExamAsync("500", T)).Exam_ID);
             Assert.Equal(18.5, Assert.Single(await api.SelectRegFinalScoresAsync("500", T)).Score_Value);
@@ -75,7 +75,7 @@ namespace Solmedex.Tests
         }
 
         [Fact]
-        public async Task S6_Dashboard()
+        public async Task Dashboard()
         {
             var stats = await api.GetStudentStatisticsAsync("10", "1", T);
             Assert.Equal(new[] { 1, 1, 1 }, new[] { stats["Edu_Registration"], stats["Edu_WaitingList"], stats["Edu_CertificateIssue"] });
@@ -83,7 +83,7 @@ namespace Solmedex.Tests
         }
 
         [Fact]
-        public async Task S7_OnlineClasses()
+        public async Task OnlineClasses()
         {
             Assert.Equal(500, Assert.Single(await api.SelectAllOnlineClassAsync("10", "1", T)).Registration_ID);
             Assert.Equal(78, Assert.Single(await api.SelectAllClassRoomAsync("100", T)).OnlineClass_ID);
@@ -96,7 +96,7 @@ namespace Solmedex.Tests
         }
 
         [Fact]
-        public async Task S8_FreeExams()
+        public async Task FreeExams()
         {
             Assert.Equal("Placement", (await api.SelectFreeExamDetailsAsync("800", T)).FreeExam_Name);
             Assert.Equal(82, Assert.Single(await api.SelectFreeExamScoresAsync("83", "81", T)).FreeExamScore_ID);
@@ -108,7 +108,7 @@ namespace Solmedex.Tests
         }
 
         [Fact]
-        public async Task S9_Certificates()
+        public async Task Certificates()
         {
             Assert.Equal(500, (await api.SelectCertificateIssueAsync("84", T)).CertificateIssue_Registration_Ref);
             await api.CertificateRequestAsync("11", "1", "1", "555", T);
@@ -116,7 +116,7 @@ namespace Solmedex.Tests
         }
 
         [Fact]
-        public async Task S10_Homework()
+        public async Task Homework()
         {
             Assert.Equal(new long[] { 85, 86 }, (await api.SelectStudentHomeworksAsync("1", "2", "10", "1", "100", T)).Select(h => h.HomeWork_ID));
             Assert.Equal(87, Assert.Single(await api.SelectStudentHomeworksAsync("2", "2", "10", "1", "100", T)).HomeWork_ID);

@@ -16,7 +16,7 @@ namespace Solmedex.Tests
         readonly ApiTeacher api = new ApiTeacher();
 
         [Fact]
-        public async Task T1_Lookups()
+        public async Task Lookups()
         {
             Assert.Equal("Languages", Assert.Single(await api.SelectAllDepartmentAsync("1", "1", T)).Department_Name);
             Assert.Equal("Autumn 1405", Assert.Single(await api.SelectAllTermAsync("1", "3", "1", T)).Term_Name);
@@ -25,7 +25,7 @@ namespace Solmedex.Tests
         }
 
         [Fact]
-        public async Task T2_Classes()
+        public async Task Classes()
         {
             Assert.Equal(100, Assert.Single(await api.SelectAllClassesAsync("1", "20", "3", "4", "1", "false", T)).Class_ID);
             Assert.Equal(101, Assert.Single(await api.SelectAllClassesAsync("1", "20", "3", "4", "1", "true", T)).Class_ID);
@@ -38,7 +38,7 @@ namespace Solmedex.Tests
         }
 
         [Fact]
-        public async Task T3_SessionsAndAttendance()
+        public async Task SessionsAndAttendance()
         {
             Assert.Equal(2, (await api.SelectAllClassSessionsAsync("100", T)).Count);
             Assert.Equal(900, Assert.Single(await api.SelectAllTeacherClassSessionsAsync("100", "20", T)).ClassSession_ID);
@@ -51,7 +51,7 @@ namespace Solmedex.Tests
         }
 
         [Fact]
-        public async Task T4_Scores()
+        public async Task Scores()
         {
             Assert.Equal(77, Assert.Single(await api.SelectAllEdu_ScoreAsync("100", "74", T)).Score_ID);
             Assert.Equal(76, Assert.Single(await api.SelectAllEdu_ExamScoreAsync("74", T)).ExamScore_ID);
@@ -64,7 +64,7 @@ namespace Solmedex.Tests
         }
 
         [Fact]
-        public async Task T5_OnlineClasses()
+        public async Task OnlineClasses()
         {
             Assert.Equal(new long[] { 100, 101 }, (await api.SelectAllOnlineClassAsync("20", "3", "4", "1", T)).Select(c => c.Class_ID));
             Assert.Equal(78, Assert.Single(await api.SelectAllClassRoomAsync("100", T)).OnlineClass_ID);
@@ -73,7 +73,7 @@ namespace Solmedex.Tests
         }
 
         [Fact]
-        public async Task T6_SalaryPayments()
+        public async Task SalaryPayments()
         {
             Assert.Equal(94, Assert.Single(await api.SelectAllPersonelPaymentAsync("1", "1", "20", T)).PersonelPayment_ID);
             Assert.Equal(20, (await api.SelectPersonelPaymentAsync("94", T)).PersonelPayment_Customer_Ref);
@@ -81,14 +81,14 @@ namespace Solmedex.Tests
         }
 
         [Fact]
-        public async Task T7_Dashboard()
+        public async Task Dashboard()
         {
             var stats = await api.GetTeacherStatisticsAsync("1", "20", "1", T);
             Assert.Equal(new[] { 2, 1, 1 }, new[] { stats["Classes"], stats["Edu_ClassSession"], stats["PersonelPayment"] });
         }
 
         [Fact]
-        public async Task T8_TeachingTimes()
+        public async Task TeachingTimes()
         {
             var time = new Edu_TeacherTime { TeacherTime_Customer_Ref = 21, TeacherTime_Description = "Evenings" };
             time.TeacherTime_ID = long.Parse(await (await api.InsertTeacherTimeAsync(time, T)).Content.ReadAsStringAsync());
@@ -108,7 +108,7 @@ namespace Solmedex.Tests
         }
 
         [Fact]
-        public async Task T9_Homework()
+        public async Task Homework()
         {
             Assert.Equal(88, Assert.Single(await api.SelectAllClassHomeworkAsync("1", "101", T)).HomeWork_ID);
             var hw = new Edu_HomeWork { HomeWork_Company_Ref = 1, HomeWork_Branch_Ref = 1, HomeWork_Class_Ref = 102, HomeWork_Title = "Unit 9" };
