@@ -65,7 +65,7 @@ namespace Solmedex.Services
                 DefaultRequestHeaders = { Authorization =new AuthenticationHeaderValue("Bearer", accessToken)}
             };
             var data = 
-                await httpClient.GetStringAsync(Settings.API_URL + "/api/customer/SelectAllCustomerBranch?username="+username+"&companyId="+ companyId);
+                await httpClient.GetStringAsync(Settings.API_URL + "/api/customer/SelectAllCustomerBranch?username="+Uri.EscapeDataString(username)+"&companyId="+ companyId);
             return JsonConvert.DeserializeObject<List<Pub_Branch>>(data);
         }
 
@@ -78,7 +78,7 @@ namespace Solmedex.Services
                 DefaultRequestHeaders = { Authorization =new AuthenticationHeaderValue("Bearer", accessToken)}
             };
             var data = 
-                await httpClient.GetStringAsync(Settings.API_URL + "/api/customer/SelectAllCustomerBranchWithKind?username="+username+"&companyId="+ companyId+"&kind="+kind);
+                await httpClient.GetStringAsync(Settings.API_URL + "/api/customer/SelectAllCustomerBranchWithKind?username="+Uri.EscapeDataString(username)+"&companyId="+ companyId+"&kind="+kind);
             return JsonConvert.DeserializeObject<List<Pub_Branch>>(data);
         }
 

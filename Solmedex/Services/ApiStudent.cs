@@ -459,7 +459,7 @@ namespace Solmedex.Services
 
         public async Task<List<FreeExamDetails>> SelectAllFreeExamDetailsAsync(string customerId, string branchId, string termId, string departmentId, string accessToken)
         {
-            string url = Settings.API_URL + "/api/student/SelectAllFreeExamDetails?customerId=" + customerId + "&branchId=" + branchId ;
+            string url = Settings.API_URL + "/api/student/SelectAllFreeExamDetails?customerId=" + customerId + "&branchId=" + branchId + "&termId=" + termId + "&departmentId=" + departmentId;
 
             var client = new HttpClient(new NativeMessageHandler());
 
